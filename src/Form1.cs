@@ -296,8 +296,8 @@ namespace MapResizer {
         
         /// <summary>
         /// Copies one maxx by maxy tile starting at (offx, offy) and saves it as "map
-        /// intx-inty.gif" in dir. Any failure, including a read past the source edge, is swallowed,
-        /// so that tile is just not written.
+        /// intx-inty.gif" in dir. Pixels past the source edge are written black. Any other failure
+        /// is swallowed, so that tile is just not written.
         /// </summary>
         public void savebitmap(System.Drawing.Bitmap img, int offx, int offy, int maxx, int maxy) {
             Bitmap bmp;
@@ -307,11 +307,8 @@ namespace MapResizer {
                 bmp = new Bitmap(maxx, maxy);
                 for (Y = 0; Y <= maxy - 1; Y++) {
                     for (X = 0; X <= maxx - 1; X++) {
-                        // The test uses exclusive or, so black is written only when exactly one
-                        // coordinate is past the edge; a pixel past both edges still goes to
-                        // GetPixel. A coordinate equal to Width or Height also goes to GetPixel.
-                        if (((X + offx > img.Width) 
-                                    ^ (Y + offy > img.Height))) {
+                        if (((X + offx >= img.Width) 
+                                    || (Y + offy >= img.Height))) {
                             bmp.SetPixel(X, Y, Color.Black);
                         }
                         else {
@@ -319,7 +316,7 @@ namespace MapResizer {
                         }
                     }
                 }
-                bmp.Save(((((((this.dir + "\\map ")
+                bmp.Save(((((((this.dir + System.IO.Path.DirectorySeparatorChar + "map ")
                             + this.intx) + "-") + this.inty) + ".gif")), System.Drawing.Imaging.ImageFormat.Gif);
             }
             catch (System.Exception) {
@@ -347,13 +344,12 @@ namespace MapResizer {
             int xpos = img.Width;
             int ypos = img.Height;
             this.Text = (xpos + ("|" + ypos));
-            // When a size divides the image evenly the remainder is zero, so one extra full tile
-            // of padding is still added on that axis (1024 wide with 256 tiles pads to 1280). A
-            // zero tile size makes the modulo fail with an exception.
+            // Padding is added only on an axis that the size does not divide evenly. A zero tile
+            // size makes the modulo fail with an exception.
             int rx = Conversions.ToInteger(Operators.ModObject(xpos, imgx));
             int ry = Conversions.ToInteger(Operators.ModObject(ypos, imgy));
-            int sx = Conversions.ToInteger(Operators.AddObject(xpos - rx, imgx));
-            int sy = Conversions.ToInteger(Operators.AddObject(ypos - ry, imgy));
+            int sx = Conversions.ToInteger(Operators.AddObject(xpos - rx, rx == 0 ? 0 : imgx));
+            int sy = Conversions.ToInteger(Operators.AddObject(ypos - ry, ry == 0 ? 0 : imgy));
             // Pixels of tmp beyond the copied image stay transparent, since a new Bitmap starts
             // cleared.
             Bitmap tmp = new Bitmap(sx, sy);
