@@ -41,6 +41,25 @@ namespace MapResizer.Tests {
         }
 
         [Fact]
+        public void StartShowsForm1AndEndsWhenItCloses() {
+            Form shown = null;
+            EventHandler close = (sender, e) => {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray()) {
+                    shown = form;
+                    form.Close();
+                }
+            };
+            Application.Idle += close;
+            try {
+                MyProject.Application.Run(new string[0]);
+            }
+            finally {
+                Application.Idle -= close;
+            }
+            Assert.IsType<Form1>(shown);
+        }
+
+        [Fact]
         public void CutWritesEveryTileInsideTheFolder() {
             string dir = NewFolder();
             Bitmap img = Filled(1000, 700, Color.Blue);
