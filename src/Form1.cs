@@ -297,10 +297,10 @@ namespace MapResizer {
         /// <summary>
         /// Copies one maxx by maxy tile starting at (offx, offy) and saves it as "map
         /// intx-inty.gif" in dir. Pixels past the source edge are written black. Any other failure
-        /// is swallowed, so that tile is just not written.
+        /// is swallowed, so that tile is just not written. The tile is disposed either way.
         /// </summary>
         public void savebitmap(System.Drawing.Bitmap img, int offx, int offy, int maxx, int maxy) {
-            Bitmap bmp;
+            Bitmap bmp = null;
             int X;
             int Y;
             try {
@@ -320,6 +320,11 @@ namespace MapResizer {
                             + this.intx) + "-") + this.inty) + ".gif")), System.Drawing.Imaging.ImageFormat.Gif);
             }
             catch (System.Exception) {
+            }
+            finally {
+                if (bmp != null) {
+                    bmp.Dispose();
+                }
             }
         }
         
@@ -369,13 +374,23 @@ namespace MapResizer {
                 }
                 this.inty = (this.inty + 1);
             }
+            tmp.Dispose();
         }
         
         /// <summary>
-        /// Width comes from TextBox1 and height from TextBox2. Conversion.Int throws on text that
-        /// is not numeric, which is not caught here.
+        /// Width comes from TextBox1 and height from TextBox2. Without an image, or without a
+        /// number of at least 1 in both boxes, Cut says so and asks for no folder.
         /// </summary>
         private void Button2_Click(object sender, EventArgs e) {
+            if (PictureBox1.Image == null) {
+                Interaction.MsgBox("Load a map with Browse first.", MsgBoxStyle.Exclamation, "Cut");
+                return;
+            }
+            if (!(Information.IsNumeric(TextBox1.Text) && Information.IsNumeric(TextBox2.Text) 
+                        && Conversions.ToDouble(TextBox1.Text) >= 1 && Conversions.ToDouble(TextBox2.Text) >= 1)) {
+                Interaction.MsgBox("Width and Height must be numbers of at least 1.", MsgBoxStyle.Exclamation, "Cut");
+                return;
+            }
             if (((FolderBrowserDialog1.ShowDialog() == DialogResult.OK) 
                         && (string.Compare(FolderBrowserDialog1.SelectedPath, string.Empty, false) != 0))) {
                 this.dir = FolderBrowserDialog1.SelectedPath;
@@ -388,12 +403,17 @@ namespace MapResizer {
         
         /// <summary>
         /// A PictureBox must hold an image before Cut is used, since hook casts it to Bitmap.
-        /// Image.FromFile keeps the file open while the image is in use.
+        /// Image.FromFile keeps the file open while the image is in use, so the image it replaces
+        /// is disposed.
         /// </summary>
         private void Button1_Click(object sender, EventArgs e) {
             if (((OpenFileDialog1.ShowDialog() == DialogResult.OK) 
                         && (string.Compare(OpenFileDialog1.FileName, string.Empty, false) != 0))) {
+                Image old = PictureBox1.Image;
                 PictureBox1.Image = Image.FromFile(OpenFileDialog1.FileName);
+                if (old != null) {
+                    old.Dispose();
+                }
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -76,6 +77,33 @@ namespace MapResizer.Tests {
                 AssertNear(Color.Red, tile.GetPixel(44 + 5, 44 + 5));
                 AssertNear(Color.Blue, tile.GetPixel(40, 40));
             }
+        }
+
+        [Fact]
+        public void CutWithoutAnImageOrATileSizeSaysSoAndAsksForNoFolder() {
+            var form = new Form1();
+            var shown = new List<string>();
+            EventHandler close = (sender, e) => {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToArray()) {
+                    shown.Add(dialog.Text);
+                    dialog.Close();
+                }
+            };
+            Application.Idle += close;
+            try {
+                form.Show();
+                form.TextBox1.Text = "256";
+                form.TextBox2.Text = "256";
+                form.Button2.PerformClick();
+                form.PictureBox1.Image = Filled(10, 10, Color.Blue);
+                form.TextBox1.Text = "";
+                form.Button2.PerformClick();
+            }
+            finally {
+                Application.Idle -= close;
+                form.Close();
+            }
+            Assert.Equal(new[] { "Cut", "Cut" }, shown);
         }
 
         [Fact]
