@@ -344,17 +344,17 @@ namespace MapResizer {
         /// 1000x700 image with 256x256 tiles gives rx=232, ry=188, sx=1024, sy=768, so 4 columns by
         /// 3 rows of tiles.
         /// </summary>
-        public void hook(object imgx, object imgy) {
+        public void cutmap(object tilewidth, object tileheight) {
             var img = ((Bitmap)(this.PictureBox1.Image));
-            int xpos = img.Width;
-            int ypos = img.Height;
-            this.Text = (xpos + ("|" + ypos));
+            int width = img.Width;
+            int height = img.Height;
+            this.Text = width + "|" + height;
             // Padding is added only on an axis that the size does not divide evenly. A zero tile
             // size makes the modulo fail with an exception.
-            int rx = Conversions.ToInteger(Operators.ModObject(xpos, imgx));
-            int ry = Conversions.ToInteger(Operators.ModObject(ypos, imgy));
-            int sx = Conversions.ToInteger(Operators.AddObject(xpos - rx, rx == 0 ? 0 : imgx));
-            int sy = Conversions.ToInteger(Operators.AddObject(ypos - ry, ry == 0 ? 0 : imgy));
+            int rx = Conversions.ToInteger(Operators.ModObject(width, tilewidth));
+            int ry = Conversions.ToInteger(Operators.ModObject(height, tileheight));
+            int sx = Conversions.ToInteger(Operators.AddObject(width - rx, rx == 0 ? 0 : tilewidth));
+            int sy = Conversions.ToInteger(Operators.AddObject(height - ry, ry == 0 ? 0 : tileheight));
             // Pixels of tmp beyond the copied image stay transparent, since a new Bitmap starts
             // cleared.
             Bitmap tmp = new Bitmap(sx, sy);
@@ -362,14 +362,14 @@ namespace MapResizer {
             // intx and inty are read by savebitmap to name each file, so they have to be reset and
             // bumped in step with the x and y loops.
             this.inty = 0;
-            int stepy = Conversions.ToInteger(imgy);
+            int stepy = Conversions.ToInteger(tileheight);
             // The step comes from the typed size, so a negative value counts down with the loop
             // test flipped, and a zero step never advances.
             for (int y = 0; (stepy >= 0) ? (y <= sy - 1) : (y >= sy - 1); y += stepy) {
                 this.intx = 0;
-                int stepx = Conversions.ToInteger(imgx);
+                int stepx = Conversions.ToInteger(tilewidth);
                 for (int x = 0; (stepx >= 0) ? (x <= sx - 1) : (x >= sx - 1); x += stepx) {
-                    this.savebitmap(tmp, x, y, Conversions.ToInteger(imgx), Conversions.ToInteger(imgy));
+                    this.savebitmap(tmp, x, y, Conversions.ToInteger(tilewidth), Conversions.ToInteger(tileheight));
                     this.intx = (this.intx + 1);
                 }
                 this.inty = (this.inty + 1);
@@ -394,7 +394,7 @@ namespace MapResizer {
             if (((FolderBrowserDialog1.ShowDialog() == DialogResult.OK) 
                         && (string.Compare(FolderBrowserDialog1.SelectedPath, string.Empty, false) != 0))) {
                 this.dir = FolderBrowserDialog1.SelectedPath;
-                this.hook(Conversion.Int(TextBox1.Text), Conversion.Int(TextBox2.Text));
+                this.cutmap(Conversion.Int(TextBox1.Text), Conversion.Int(TextBox2.Text));
                 // The folder has to be set on the Names form before it is shown.
                 My.MyProject.Forms.Names.currentfolder = this.dir;
                 My.MyProject.Forms.Names.ShowDialog();
@@ -402,7 +402,7 @@ namespace MapResizer {
         }
         
         /// <summary>
-        /// A PictureBox must hold an image before Cut is used, since hook casts it to Bitmap.
+        /// A PictureBox must hold an image before Cut is used, since cutmap casts it to Bitmap.
         /// Image.FromFile keeps the file open while the image is in use, so the image it replaces
         /// is disposed.
         /// </summary>

@@ -37,7 +37,7 @@ namespace MapResizer.Tests {
             Form1 form = MyProject.Forms.Form1;
             form.PictureBox1.Image = img;
             form.dir = dir;
-            form.hook(width, height);
+            form.cutmap(width, height);
             return form;
         }
 
