@@ -316,8 +316,8 @@ namespace MapResizer {
                         }
                     }
                 }
-                bmp.Save(((((((this.dir + System.IO.Path.DirectorySeparatorChar + "map ")
-                            + this.intx) + "-") + this.inty) + ".gif")), System.Drawing.Imaging.ImageFormat.Gif);
+                bmp.Save(this.dir + System.IO.Path.DirectorySeparatorChar + "map " + this.intx + "-" + this.inty + ".gif",
+                         System.Drawing.Imaging.ImageFormat.Gif);
             }
             catch (System.Exception) {
             }
@@ -331,7 +331,7 @@ namespace MapResizer {
         /// <summary>
         /// dest must be at least as large as src in both directions, or SetPixel throws.
         /// </summary>
-        public void imgcpy(ref Bitmap dest, ref Bitmap src) {
+        public void imgcpy(Bitmap dest, Bitmap src) {
             for (int y = 0; y <= src.Height - 1; y++) {
                 for (int x = 0; x <= src.Width - 1; x++) {
                     dest.SetPixel(x, y, src.GetPixel(x, y));
@@ -358,7 +358,7 @@ namespace MapResizer {
             // Pixels of tmp beyond the copied image stay transparent, since a new Bitmap starts
             // cleared.
             Bitmap tmp = new Bitmap(sx, sy);
-            this.imgcpy(ref tmp, ref img);
+            this.imgcpy(tmp, img);
             // intx and inty are read by savebitmap to name each file, so they have to be reset and
             // bumped in step with the x and y loops.
             this.inty = 0;
@@ -392,7 +392,7 @@ namespace MapResizer {
                 return;
             }
             if (((FolderBrowserDialog1.ShowDialog() == DialogResult.OK) 
-                        && (string.Compare(FolderBrowserDialog1.SelectedPath, string.Empty, false) != 0))) {
+                        && (FolderBrowserDialog1.SelectedPath != string.Empty))) {
                 this.dir = FolderBrowserDialog1.SelectedPath;
                 this.cutmap(Conversion.Int(TextBox1.Text), Conversion.Int(TextBox2.Text));
                 // The folder has to be set on the Names form before it is shown.
@@ -408,7 +408,7 @@ namespace MapResizer {
         /// </summary>
         private void Button1_Click(object sender, EventArgs e) {
             if (((OpenFileDialog1.ShowDialog() == DialogResult.OK) 
-                        && (string.Compare(OpenFileDialog1.FileName, string.Empty, false) != 0))) {
+                        && (OpenFileDialog1.FileName != string.Empty))) {
                 Image old = PictureBox1.Image;
                 PictureBox1.Image = Image.FromFile(OpenFileDialog1.FileName);
                 if (old != null) {
