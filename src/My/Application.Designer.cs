@@ -123,10 +123,9 @@ namespace MapResizer.My {
                         return new T();
                     }
                     catch (System.Reflection.TargetInvocationException ex) when (RecordError(ex) && (ex.InnerException != null)) {
-                        string resourceContent = Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString("WinForms_SeeInnerException", new string[1] {
+                        throw new System.InvalidOperationException(Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString("WinForms_SeeInnerException", new string[1] {
                                     ex.InnerException.Message
-                                });
-                        throw new System.InvalidOperationException(resourceContent, ex.InnerException);
+                                }), ex.InnerException);
                     }
                     finally {
                         m_FormBeingCreated.Remove(typeof(T));
@@ -148,7 +147,7 @@ namespace MapResizer.My {
 
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
             public override bool Equals(object o) {
-                return base.Equals(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(o));
+                return base.Equals(o);
             }
 
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -174,7 +173,7 @@ namespace MapResizer.My {
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
             [System.Diagnostics.DebuggerHidden()]
             public override bool Equals(object o) {
-                return base.Equals(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(o));
+                return base.Equals(o);
             }
 
             [System.Diagnostics.DebuggerHidden()]
